@@ -292,10 +292,10 @@ namespace GeminiDeviceSelector
             try
             {
                 Process currentProcess = Process.GetCurrentProcess();
-                String currentProcessName = currentProcess.ProcessName;
+                String currentProcessName = Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly().Location);
                 // The name count includes this process, so more than one means another instance is
                 // already running and this one exits.
-                if (Process.GetProcessesByName(currentProcessName).Length > 1)
+                if (ClassProcessi.GetProcessesByName(currentProcessName).Length > 1)
                 {                    
                     Environment.Exit(1);
                 }
@@ -460,11 +460,11 @@ namespace GeminiDeviceSelector
         {
             // The window shuts itself and the helper server down only when the Cutting Manager
             // process is gone and fewer than two plotter buttons are listed.
-            if (Process.GetProcessesByName("Gemini Cutting Manager").Length == 0 && DevicesButtons_List.Count < 2)
+            if (ClassProcessi.GetProcessesByName("Gemini Cutting Manager").Length == 0 && DevicesButtons_List.Count < 2)
             {
                 try
                 {
-                    Process[] process = System.Diagnostics.Process.GetProcessesByName(nome_processo_Server);
+                    Process[] process = ClassProcessi.GetProcessesByName(nome_processo_Server);
                     for (int i = 0; i < process.Length; i++)
                     {
                         process[i].Kill();
@@ -499,7 +499,7 @@ namespace GeminiDeviceSelector
         {
             try
             {
-                Process[] process = System.Diagnostics.Process.GetProcessesByName(nome_processo_Server);
+                Process[] process = ClassProcessi.GetProcessesByName(nome_processo_Server);
                 for (int i = 0; i < process.Length; i++)
                 {
                     process[i].Kill();

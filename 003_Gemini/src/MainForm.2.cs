@@ -155,17 +155,17 @@ namespace Gemini
 		private void CheckDmtxServer()
 		{
 			// check if process is running
-			var process = Process.GetProcessesByName(nome_processo_Server);
+			var process = ClassProcessi.GetProcessesByName(nome_processo_Server);
 			if(process.Length<=0)
 			{
-				Process.Start(path_Server);
+				Process.Start(path_Server.Replace('\\', Path.DirectorySeparatorChar));
 				
-				if(Process.GetProcessesByName(nome_processo_Server).Length <= 0)
+				if(ClassProcessi.GetProcessesByName(nome_processo_Server).Length <= 0)
 				{
 					do{
 						Sleep(100);
 					}
-					while(Process.GetProcessesByName(nome_processo_Server).Length <= 0);
+					while(ClassProcessi.GetProcessesByName(nome_processo_Server).Length <= 0);
 				}
 				
 				// Wait some time to be sure the server is listening

@@ -878,22 +878,7 @@ namespace Gemini
             // one.
             save_settings = false;
 
-            tbDeltaX.Text = Convert.ToString((double)DeltaX_int/40);
-            tbDeltaY.Text = Convert.ToString((double)DeltaY_int/40);
-            tbBlackmarkConst.Text = Convert.ToString(blackmark_const);
-            tbBlackmarkConstY.Text = Convert.ToString(blackmark_const_Y);
-
-            tbDistortionFoundX.Text = Convert.ToString(distortion_found_X);
-            tbDistortionFoundY.Text = Convert.ToString(distortion_found_Y);
-
-            tbOvercutStart.Text = Convert.ToString(overcut_start_length);
-            tbOvercutEnd.Text = Convert.ToString(overcut_end_length);
-
-            tbCutRotation.Text = Convert.ToString(cutting_rotation);
-
-            tbToolUpSpeed.Text = Convert.ToString(tool_up_speed);
-
-            tbSheetAdvancementConst.Text = Convert.ToString(dmtx_sheet_advm_const);
+            MostraValori();
 
             
             // The snapshot is retaken every time the form is shown, so Cancel returns to the state
