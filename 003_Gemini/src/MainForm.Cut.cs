@@ -60,8 +60,11 @@ namespace Gemini
 				check_SpecialForce_int = (int)v;
 				if(NonNumero(tbSpecialSpeed, MsgEnterSpecialSpeed_String, out v) || Errato(v < 1 || v > 1000, MsgSpecialSpeedFromTo_String)) return true;
 				check_SpecialSpeed_int = (int)v;
-				if(NonNumero(tbSpecialNumberOfPasses, MsgSpecialNumberOfPassesInt_String, out v) || Errato(v < 1, MsgSpecialNumberOfPassesLess1_String) || Errato(v != Math.Floor(v), MsgSpecialNumberOfPassesInt_String)) return true;
-				check_SpecialNumberOfPasses = (int)v;
+				if(cmbSpecialLineType.SelectedIndex != 0)
+				{
+					if(NonNumero(tbSpecialNumberOfPasses, MsgSpecialNumberOfPassesInt_String, out v) || Errato(v < 1, MsgSpecialNumberOfPassesLess1_String) || Errato(v != Math.Floor(v), MsgSpecialNumberOfPassesInt_String)) return true;
+					check_SpecialNumberOfPasses = (int)v;
+				}
 				check_multiple = cmbSpecialMultiple.SelectedIndex + 1;
 				check_passes_magenta = check_SpecialNumberOfPasses - 1;
 			}

@@ -103,7 +103,7 @@ namespace Gemini
 
 			#region "Unit and device selector"
 			string[] args = Environment.GetCommandLineArgs();
-			if(args.Length > 2)
+			if(args.Length == 3)
 			{
 				PlotterSN = args[1];
 				GeminiHubPort = args[2];
