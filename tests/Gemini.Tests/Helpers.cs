@@ -73,7 +73,17 @@ namespace Gemini.Tests
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 50;
-                timer.Tick += delegate { AnswerDialogs(); };
+                timer.Tick += delegate
+                {
+                    try
+                    {
+                        AnswerDialogs();
+                    }
+                    catch (Exception ex)
+                    {
+                        lock (Messages) Messages.Add(ex.ToString());
+                    }
+                };
                 timer.Start();
                 try
                 {
@@ -173,6 +183,68 @@ namespace Gemini.Tests
         public static IEnumerable<Form> Cast(this FormCollection forms)
         {
             foreach (Form f in forms) yield return f;
+        }
+    }
+}
+
+namespace Gemini.Tests
+{
+    /// <summary>
+    /// A cutting manager started, as with no unit on its command line, against one plugged unit,
+    /// from a clean state of its data files.
+    /// </summary>
+    public sealed class Manager : IDisposable
+    {
+        public static readonly string Home = System.IO.Path.GetDirectoryName(typeof(Manager).Assembly.Location);
+        public static readonly string Data = System.IO.Path.Combine(Home, "Data");
+        public readonly Unit Unit;
+        public readonly Ui<MainForm> Ui;
+
+        public Manager(string serial, string options = "", bool clean = true)
+        {
+            if (clean)
+            {
+                foreach (string f in new[] { "Config.xml", "SavedSettings.xml", "LastJob.txt", "GeminiNames.txt" }) System.IO.File.Delete(System.IO.Path.Combine(Data, f));
+            }
+            Unit = new Unit(serial, 21, options);
+            Ui = new Ui<MainForm>(() => new MainForm());
+        }
+
+        public SettingsForm Settings { get { return (SettingsForm)Ui.Get("objSettingsForm"); } }
+
+        /// <summary>
+        /// A PDF page with a black square (100..200 pt), a black line at y 500 and a magenta line
+        /// at y 300, through Ghostscript.
+        /// </summary>
+        public static string MakePdf(string name)
+        {
+            string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+            System.IO.File.WriteAllText(pdf + ".ps", "%!PS\n<< /PageSize [595 842] >> setpagedevice 2 setlinewidth\n"
+                + "0 0 0 setrgbcolor 100 100 moveto 200 100 lineto 200 200 lineto 100 200 lineto closepath stroke\n"
+                + "100 500 moveto 200 500 lineto stroke\n"
+                + "1 0 1 setrgbcolor 100 300 moveto 300 300 lineto stroke showpage\n");
+            System.Diagnostics.Process.Start("gs", "-q -sDEVICE=pdfwrite -o \"" + pdf + "\" \"" + pdf + ".ps\"").WaitForExit();
+            return pdf;
+        }
+
+        public void Open(string pdf)
+        {
+            Ui.Call("CaricaLavoro", pdf);
+        }
+
+        /// <summary>
+        /// Waits for a started job (processing and cutting) to end.
+        /// </summary>
+        public void WaitJob()
+        {
+            System.Threading.Thread.Sleep(300);
+            Assert.True(Ui.WaitFor(() => !((System.ComponentModel.BackgroundWorker)Ui.Get("bwProcessingCutJob")).IsBusy && !((System.ComponentModel.BackgroundWorker)Ui.Get("bwCutJob")).IsBusy, 60));
+        }
+
+        public void Dispose()
+        {
+            Ui.Dispose();
+            Unit.Dispose();
         }
     }
 }
