@@ -102,20 +102,22 @@ namespace Gemini
 		{
 			camera_hd_presente = false;
 			camera_cinesi_presente = false;
-			RegistryKey usbvideo = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\usbvideo\\Enum");
-			int count = (usbvideo == null) ? 0 : Convert.ToInt32(usbvideo.GetValue("Count", 0));
-			for(int i = 0; i < count; i++)
+			using(RegistryKey usbvideo = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\usbvideo\\Enum"))
 			{
-				string instanceId = Convert.ToString(usbvideo.GetValue(i.ToString())).ToUpperInvariant();
-				if(instanceId.Contains(camera_hd_vid))
+				int count = (usbvideo == null) ? 0 : Convert.ToInt32(usbvideo.GetValue("Count", 0));
+				for(int i = 0; i < count; i++)
 				{
-					camera_hd_presente = true;
-					current_cam_num = i;
-				}
-				else if(instanceId.Contains(camera_cinesi_vid_pid_1) || instanceId.Contains(camera_cinesi_vid_pid_2))
-				{
-					camera_cinesi_presente = true;
-					current_cam_num = i;
+					string instanceId = Convert.ToString(usbvideo.GetValue(i.ToString())).ToUpperInvariant();
+					if(instanceId.Contains(camera_hd_vid))
+					{
+						camera_hd_presente = true;
+						current_cam_num = i;
+					}
+					else if(instanceId.Contains(camera_cinesi_vid_pid_1) || instanceId.Contains(camera_cinesi_vid_pid_2))
+					{
+						camera_cinesi_presente = true;
+						current_cam_num = i;
+					}
 				}
 			}
 		}

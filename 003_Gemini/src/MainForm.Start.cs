@@ -194,17 +194,22 @@ namespace Gemini
 		{
 			PlotterSN = "";
 			GeminiHubPort = "";
-			RegistryKey usbprint = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\usbprint\\Enum");
-			int count = (usbprint == null) ? 0 : Convert.ToInt32(usbprint.GetValue("Count", 0));
-			for(int i = 0; i < count; i++)
+			// Closing each key drops Mono's copy of it, so the next look reads the registry again.
+			using(RegistryKey usbprint = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\usbprint\\Enum"))
 			{
-				string instanceId = Convert.ToString(usbprint.GetValue(i.ToString()));
-				RegistryKey device = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\" + instanceId);
-				if(instanceId.ToUpperInvariant().Contains(graphtec_vid) && device != null)
+				int count = (usbprint == null) ? 0 : Convert.ToInt32(usbprint.GetValue("Count", 0));
+				for(int i = 0; i < count; i++)
 				{
-					PlotterSN = instanceId.Substring(instanceId.LastIndexOf('\\') + 1);
-					GeminiHubPort = Convert.ToString(device.GetValue("LocationInformation", ""));
-					return;
+					string instanceId = Convert.ToString(usbprint.GetValue(i.ToString()));
+					using(RegistryKey device = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\" + instanceId))
+					{
+						if(instanceId.ToUpperInvariant().Contains(graphtec_vid) && device != null)
+						{
+							PlotterSN = instanceId.Substring(instanceId.LastIndexOf('\\') + 1);
+							GeminiHubPort = Convert.ToString(device.GetValue("LocationInformation", ""));
+							return;
+						}
+					}
 				}
 			}
 		}
@@ -217,23 +222,27 @@ namespace Gemini
 		{
 			string plotterPath = null;
 			NomePortaSeriale = null;
-			RegistryKey usb = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB");
-			if(usb != null && PlotterSN != "")
+			using(RegistryKey usb = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\USB"))
 			{
-				foreach(string vidpid in usb.GetSubKeyNames())
+				foreach(string vidpid in (usb == null || PlotterSN == "") ? new string[0] : usb.GetSubKeyNames())
 				{
-					foreach(string instance in usb.OpenSubKey(vidpid).GetSubKeyNames())
+					using(RegistryKey vid = usb.OpenSubKey(vidpid))
 					{
-						RegistryKey device = usb.OpenSubKey(vidpid + "\\" + instance);
-						RegistryKey parameters = device.OpenSubKey("Device Parameters");
-						if(parameters == null) continue;
-						if(String.Equals(instance, PlotterSN, StringComparison.OrdinalIgnoreCase) && vidpid.ToUpperInvariant().Contains(graphtec_vid))
+						foreach(string instance in vid.GetSubKeyNames())
 						{
-							plotterPath = Convert.ToString(parameters.GetValue("SymbolicName", "")).Replace("\\??\\", "\\\\?\\");
-						}
-						else if(parameters.GetValue("PortName") != null && Convert.ToString(device.GetValue("LocationInformation", "")).Contains(ParentHubPort))
-						{
-							NomePortaSeriale = Convert.ToString(parameters.GetValue("PortName"));
+							using(RegistryKey device = vid.OpenSubKey(instance))
+							using(RegistryKey parameters = device.OpenSubKey("Device Parameters"))
+							{
+								if(parameters == null) continue;
+								if(String.Equals(instance, PlotterSN, StringComparison.OrdinalIgnoreCase) && vidpid.ToUpperInvariant().Contains(graphtec_vid))
+								{
+									plotterPath = Convert.ToString(parameters.GetValue("SymbolicName", "")).Replace("\\??\\", "\\\\?\\");
+								}
+								else if(parameters.GetValue("PortName") != null && Convert.ToString(device.GetValue("LocationInformation", "")).Contains(ParentHubPort))
+								{
+									NomePortaSeriale = Convert.ToString(parameters.GetValue("PortName"));
+								}
+							}
 						}
 					}
 				}

@@ -55,22 +55,25 @@ namespace Gemini.Tests
     }
 
     /// <summary>
-    /// Runs a form on its own UI thread, as the program would, answering its modal dialogs: a
+    /// The one UI thread of the tests, as a program has one: Mono's WinForms hands every
+    /// BackgroundWorker completion to the first UI thread. Its timer answers the modal dialogs: a
     /// message box is recorded and its first button pressed, other dialogs go to OnDialog.
     /// </summary>
-    public sealed class Ui<T> : IDisposable where T : Form
+    public static class UiThread
     {
-        public T Form;
-        public readonly List<string> Messages = new List<string>();
-        public Func<Form, bool> OnDialog = f => false;
-        private readonly Thread thread;
-        private Exception error;
+        public static readonly List<string> Messages = new List<string>();
+        public static Func<Form, bool> OnDialog = f => false;
+        public static readonly Control Invoker = Start();
 
-        public Ui(Func<T> create)
+        private static Control Start()
         {
+            Control invoker = null;
             ManualResetEvent ready = new ManualResetEvent(false);
-            thread = new Thread(() =>
+            Thread thread = new Thread(() =>
             {
+                invoker = new Control();
+                invoker.CreateControl();
+                invoker.Handle.ToString();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 50;
                 timer.Tick += delegate
@@ -85,41 +88,53 @@ namespace Gemini.Tests
                     }
                 };
                 timer.Start();
-                try
-                {
-                    Form = create();
-                    Form.Handle.ToString();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
                 ready.Set();
-                if (Form != null) Application.Run(Form);
+                Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
-            if (error != null) throw error;
-            Do(() => { });
+            return invoker;
         }
 
-        private void AnswerDialogs()
+        private static void AnswerDialogs()
         {
             foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
             {
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                    ((Button[])f.GetType().GetField("buttons", Private).GetValue(f))[0].PerformClick();
+                    lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", Ui<Form>.Private).GetValue(f));
+                    ((Button[])f.GetType().GetField("buttons", Ui<Form>.Private).GetValue(f))[0].PerformClick();
                 }
-                else if (f != Form && f.Visible && f.Modal)
+                else if (f.Visible && f.Modal)
                 {
                     OnDialog(f);
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// A form of the programs, made and shown on the UI thread, and reached through it.
+    /// </summary>
+    public sealed class Ui<T> : IDisposable where T : Form
+    {
+        public readonly T Form;
+
+        public Ui(Func<T> create)
+        {
+            UiThread.OnDialog = f => false;
+            TakeMessages();
+            Form = (T)UiThread.Invoker.Invoke(new Func<T>(() =>
+            {
+                T form = create();
+                form.Show();
+                return form;
+            }));
+        }
+
+        public Func<Form, bool> OnDialog { set { UiThread.OnDialog = value; } }
 
         public const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
@@ -134,9 +149,9 @@ namespace Gemini.Tests
             return Do(() => Form.GetType().GetMethod(method, Private).Invoke(Form, args));
         }
 
-        public R Do<R>(Func<R> f) { return (R)Form.Invoke(f); }
+        public R Do<R>(Func<R> f) { return (R)UiThread.Invoker.Invoke(f); }
 
-        public void Do(Action a) { Form.Invoke(a); }
+        public void Do(Action a) { UiThread.Invoker.Invoke(a); }
 
         public void Click(string button) { Do(() => Control<Button>(button).PerformClick()); }
 
@@ -157,24 +172,17 @@ namespace Gemini.Tests
 
         public List<string> TakeMessages()
         {
-            lock (Messages)
+            lock (UiThread.Messages)
             {
-                List<string> taken = new List<string>(Messages);
-                Messages.Clear();
+                List<string> taken = new List<string>(UiThread.Messages);
+                UiThread.Messages.Clear();
                 return taken;
             }
         }
 
         public void Dispose()
         {
-            try
-            {
-                Do(() => Form.Close());
-            }
-            catch (Exception)
-            {
-            }
-            thread.Join(10000);
+            Do(() => Form.Close());
         }
     }
 

@@ -36,6 +36,12 @@ namespace Gemini.Tests
 
         public void Dispose()
         {
+            // The selector's two polls restart themselves: unhooked, they end with the form.
+            foreach (string worker in new[] { "bwSearchDevices", "bwCheckOpenedCM" })
+            {
+                typeof(System.ComponentModel.BackgroundWorker).GetEvent("RunWorkerCompleted").RemoveEventHandler(Ui.Get(worker),
+                    Delegate.CreateDelegate(typeof(System.ComponentModel.RunWorkerCompletedEventHandler), Ui.Form, worker + "_RunWorkerCompleted"));
+            }
             Ui.Dispose();
             A.Dispose();
             B.Dispose();
