@@ -39,6 +39,8 @@ namespace Gemini
 			objSettingsForm.btnDmtxFolder.Enabled = objSettingsForm.cbDatamatrix.Checked;
 			objSettingsForm.btnCheckCam.Enabled = objSettingsForm.cbDatamatrix.Checked;
 			objSettingsForm.tbSheetAdvancementConst.Enabled = objSettingsForm.cbDatamatrix.Checked;
+			// In datamatrix mode the codes name the jobs, so a series can start without opening one.
+			if(objSettingsForm.cbDatamatrix.Checked) AbilitaControlli(1);
 		}
 
 		private void btnDmtxFolder_Click(object sender, EventArgs e)
