@@ -10,9 +10,19 @@ namespace Gemini.Tests
     /// </summary>
     public class SettingsTests
     {
+        private static volatile bool open;
+
+        /// <summary>
+        /// Opens the dialog as the menu does; Close waits until the menu's handler has returned.
+        /// </summary>
         private static void Show(Manager m)
         {
-            UiThread.Invoker.BeginInvoke(new Action(() => m.Ui.Control<ToolStripMenuItem>("settingsToolStripMenuItem").PerformClick()));
+            open = true;
+            UiThread.Invoker.BeginInvoke(new Action(() =>
+            {
+                m.Ui.Call("settingsToolStripMenuItem_Click", null, EventArgs.Empty);
+                open = false;
+            }));
             Assert.True(m.Ui.WaitFor(() => m.Settings.Visible, 5));
         }
 
@@ -21,12 +31,17 @@ namespace Gemini.Tests
             m.Ui.Do(() => button(m.Settings).PerformClick());
         }
 
+        private static void Close(Manager m, Func<SettingsForm, Button> button)
+        {
+            Press(m, button);
+            Assert.True(m.Ui.WaitFor(() => !open, 5));
+        }
+
         private static void Save(Manager m, string deltaX)
         {
             Show(m);
             m.Ui.Do(() => m.Settings.tbDeltaX.Text = deltaX);
-            Press(m, s => s.btnSettingsSave);
-            Assert.False(m.Ui.Do(() => m.Settings.Visible));
+            Close(m, s => s.btnSettingsSave);
         }
 
         [Fact]
@@ -40,7 +55,7 @@ namespace Gemini.Tests
                 m.Ui.Do(() => { m.Settings.tbDeltaX.Text = "1"; m.Settings.tbOvercutStart.Text = "12"; });
                 Press(m, s => s.btnSettingsSave);
                 Assert.True(m.Ui.Do(() => m.Settings.Visible));
-                Press(m, s => s.btnSettingsCanc);
+                Close(m, s => s.btnSettingsCanc);
                 Assert.Equal(new[] { "Delta X must be a number", "The overcut start must be from 0 to 10 mm" }, m.Ui.TakeMessages());
                 Assert.Equal(0, m.Settings.DeltaX_int);
                 Assert.Equal(0.0, m.Settings.overcut_start_length);
@@ -83,14 +98,14 @@ namespace Gemini.Tests
                 };
                 Show(m);
                 Press(m, s => s.btnSaveNewDefaultSet);
-                Press(m, s => s.btnSettingsCanc);
+                Close(m, s => s.btnSettingsCanc);
                 Save(m, "3");
                 Assert.Equal(120, m.Settings.DeltaX_int);
 
                 Show(m);
                 Press(m, s => s.btnResetSettings);
                 Assert.Equal("1", m.Ui.Do(() => m.Settings.tbDeltaX.Text));
-                Press(m, s => s.btnSettingsSave);
+                Close(m, s => s.btnSettingsSave);
                 Assert.Equal(40, m.Settings.DeltaX_int);
                 Assert.Equal(new[] { "Default settings restored" }, m.Ui.TakeMessages());
                 System.Xml.XmlDocument config = new System.Xml.XmlDocument();
