@@ -33,11 +33,11 @@ namespace DmtxCam
                 else if (s.Contains("DATAMATRIX FOLDER PATH")) dmtxFolder = value;
             }
 
-            VideoCapture cap = ClassCam.Init(0);
-            int currentCam = 0;
             TcpListener listener = new TcpListener(IPAddress.Any, port);
             listener.Start();
             Console.WriteLine("DmtxServer listening on port " + port);
+            VideoCapture cap = ClassCam.Init(0);
+            int currentCam = 0;
             while (true)
             {
                 using (Socket client = listener.AcceptSocket())
