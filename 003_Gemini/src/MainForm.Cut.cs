@@ -47,12 +47,14 @@ namespace Gemini
 			check_TagSpaceLength_int = (int)(v * 40);
 			check_passes = cmbTagPasses.SelectedIndex;
 
-			bool dashes = linee_magenta_presenti && cmbSpecialLineType.SelectedIndex == 2;
+			// A datamatrix series takes the special values for the magenta lines of its code-named PDFs.
+			bool speciali = linee_magenta_presenti || (objSettingsForm.cbDatamatrix.Checked && serie);
+			bool dashes = speciali && cmbSpecialLineType.SelectedIndex == 2;
 			if(NonNumero(tbSpecialCutLength, MsgEnterSpecialCutLengthValid_String, out v) || Errato(dashes && v <= 0, MsgSpecialCutLengthMaj0_String)) return true;
 			check_SpecialCutLength_int = (int)(v * 40);
 			if(NonNumero(tbSpecialSpaceLength, MsgEnterSpecialSpaceLength_String, out v) || Errato(dashes && v <= 0, MsgSpecialSpaceLengthMaj0_String)) return true;
 			check_SpecialSpaceLength_int = (int)(v * 40);
-			if(linee_magenta_presenti)
+			if(speciali)
 			{
 				if(NonNumero(tbSpecialSpacing, MsgEnterSpacing_String, out v) || Errato(cmbSpecialLineType.SelectedIndex == 0 && v <= 0, MsgSpacingMaj0_String)) return true;
 				check_SpecialSpacing_int = (int)(v * 40);
@@ -381,6 +383,7 @@ namespace Gemini
 				if(cbBoxMode.Checked && ComandoCordonaturaFigure != "")
 				{
 					if(ChiediSulUI(MsgPlaceCreasingSphere_String)) ScambiaPlotter(ComandoCordonaturaFigure, '\0');
+					CheckIdle();
 					if(ChiediSulUI(MsgPlaceCuttingBlade_String)) ScambiaPlotter(ComandoFigureOrdinate, '\0');
 				}
 				else
@@ -390,8 +393,8 @@ namespace Gemini
 				CheckIdle();
 				ScambiaPlotter("PG;", '\0');
 
-				if(SerieDiTagli) TagliEffettuati++;
-				else CutTestEffettuati++;
+				TagliEffettuati++;
+				if(!SerieDiTagli) CutTestEffettuati++;
 				bwCutJob.ReportProgress(0);
 			}
 			while(SerieDiTagli && !CancelCutJob && !(cbDeterminedCutsONOFF.Checked && TagliEffettuati >= TagliDaEseguire));
@@ -415,6 +418,7 @@ namespace Gemini
 
 		private void bwCutJob_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			bwCutJob_ProgressChanged(sender, null);
 			if(e.Error != null) messaggio_fine_lavoro = MsgError_String + " " + e.Error.Message;
 			if(messaggio_fine_lavoro != null) lblStatus.Text = messaggio_fine_lavoro;
 			else if(CancelCutJob) lblStatus.Text = JobCanc_String;
@@ -423,7 +427,7 @@ namespace Gemini
 			time_hours = time_elapsed / 3600;
 			time_minutes = time_elapsed / 60 % 60;
 			time_seconds = time_elapsed % 60;
-			newReport = date_time_start + "\t" + nome_senza_percorso + "\t" + (SerieDiTagli ? TagliEffettuati : 1) + "\t" + time_hours + ":" + time_minutes.ToString("00") + ":" + time_seconds.ToString("00");
+			newReport = date_time_start + "\t" + nome_senza_percorso + "\t" + TagliEffettuati + "\t" + time_hours + ":" + time_minutes.ToString("00") + ":" + time_seconds.ToString("00");
 			try
 			{
 				File.AppendAllText(nome_file_Report, newReport + "\r\n");

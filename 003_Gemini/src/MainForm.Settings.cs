@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
@@ -126,14 +127,15 @@ namespace Gemini
 
 		/// <summary>
 		/// Datamatrix mode: the sheet is moved by the advancement constant under the camera, its
-		/// code names the PDF of the dmtx folder, which becomes the job; null when no code is read.
+		/// code names the PDF of the dmtx folder, which becomes the job; null when no code is read or
+		/// it names no PDF there.
 		/// </summary>
 		private string CaricaLavoroDmtx()
 		{
 			ScambiaPlotter("PU" + (int)(objSettingsForm.dmtx_sheet_advm_const * 40) + ",0;", '\0');
 			CheckIdle();
 			string codice = GetDmtxCode(current_cam_num);
-			if(codice == "none") return null;
+			if(codice == "none" || codice == "" || !File.Exists(path_DmtxFiles + "\\" + codice + ".pdf")) return null;
 			nome = path_DmtxFiles + "\\" + codice + ".pdf";
 			nome_senza_percorso = codice + ".pdf";
 			PreparaDatiTaglio();

@@ -43,13 +43,14 @@ namespace Gemini.Tests
                 Assert.Contains("IN;TU0;FS6;VS600;PU1611,1411;PD3022,1411;PD3022,2822;PD1611,2822;PD1611,1411;", log);
                 Assert.Contains("FS20;VS300;PU1611,4233;PD2011,4233;PU2211,4233;PD2611,4233;", log);
                 Assert.Equal(200, m.Settings.DeltaX_int);
-                string report = File.ReadAllLines(Path.Combine(Manager.Home, "Report", "Report.txt"))[File.ReadAllLines(Path.Combine(Manager.Home, "Report", "Report.txt")).Length - 1];
-                Assert.Matches("\tgemini-cut.pdf\t2\t0:00:0[0-9]$", report);
+                Assert.Matches("\tgemini-cut.pdf\t2\t0:00:0[0-9]$", LastReport());
             }
         }
 
+        private static string LastReport() { string[] lines = File.ReadAllLines(Path.Combine(Manager.Home, "Report", "Report.txt")); return lines[lines.Length - 1]; }
+
         [Fact]
-        public void CutTestCutsOneSheet()
+        public void CutTestInBoxModeCreasesThenCutsOneSheet()
         {
             using (Manager m = new Manager("CUTT"))
             {
@@ -57,10 +58,15 @@ namespace Gemini.Tests
                 m.Ui.Do(() => m.Ui.Control<TextBox>("tbSpecialForce").Text = "10");
                 m.Ui.Do(() => m.Ui.Control<TextBox>("tbSpecialSpeed").Text = "100");
                 m.Ui.Do(() => m.Ui.Control<TextBox>("tbSpecialSpacing").Text = "1");
+                m.Ui.Do(() => m.Ui.Control<CheckBox>("cbBoxMode").Checked = true);
                 m.Ui.Click("btnCutTest");
                 m.WaitJob();
                 Assert.Equal(1, Count(m.Unit.Log(), "PG;"));
+                // The blade is asked for once the plotter reports that the creasing is done.
+                Assert.Contains("FS10;VS100;PU1411,4233;PD4233,4233;PU;\x1b\x05IN;TU0;FS6;", m.Unit.Log());
+                Assert.Equal(new[] { "Place the creasing tool", "Place the cutting blade" }, m.Ui.TakeMessages());
                 Assert.Equal("Cut test completed", m.Ui.Do(() => m.Ui.Control<Label>("lblStatus").Text));
+                Assert.Matches("\tgemini-cut.pdf\t1\t", LastReport());
                 Assert.True(m.Ui.Do(() => m.Ui.Control<Button>("btnStart").Enabled));
             }
         }
@@ -74,9 +80,14 @@ namespace Gemini.Tests
                 m.Ui.Do(() => m.Ui.Control<TextBox>("tbSpecialForce").Text = "10");
                 m.Ui.Do(() => m.Ui.Control<TextBox>("tbSpecialSpeed").Text = "100");
                 m.Ui.Do(() => m.Ui.Control<TextBox>("tbSpecialSpacing").Text = "1");
+                m.Ui.Do(() => m.Ui.Control<Label>("lblInfiniteCutsCounter").Text = "5");
                 m.Ui.Click("btnStart");
                 m.WaitJob();
                 Assert.Equal("Registration marks not found", m.Ui.Do(() => m.Ui.Control<Label>("lblStatus").Text));
+                Assert.Equal("0", m.Ui.Do(() => m.Ui.Control<Label>("lblInfiniteCutsCounter").Text));
+                m.Ui.Click("btnCutTest");
+                m.WaitJob();
+                Assert.Matches("\tgemini-cut.pdf\t0\t", LastReport());
                 Assert.DoesNotContain("FS", m.Unit.Log());
                 Assert.DoesNotContain("PG;", m.Unit.Log());
             }

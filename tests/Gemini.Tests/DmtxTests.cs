@@ -2,7 +2,11 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using DmtxCam;
 using Microsoft.Win32;
@@ -30,7 +34,7 @@ namespace Gemini.Tests
         }
 
         [Fact]
-        public void ServerAnswersTheManagerAndTheDatamatrixSeriesStopsWithoutACode()
+        public void ServerAnswersTheManagerAndTheDatamatrixSeriesCutsTheCodeNamedPdfsOnly()
         {
             string folder = Path.Combine(Path.GetTempPath(), "gemini dmtx");
             Directory.CreateDirectory(folder);
@@ -42,6 +46,7 @@ namespace Gemini.Tests
                 cameras.SetValue("0", "USB\\VID_046D&PID_0825\\CAM1");
             }
             Process server = null;
+            TcpListener camera = null;
             try
             {
                 using (Manager m = new Manager("DMTX"))
@@ -68,7 +73,14 @@ namespace Gemini.Tests
                     Assert.True(m.Ui.WaitFor(() => File.Exists(Path.Combine(folder, "CamPreview.png")), 10));
                     Assert.Contains("REQUEST: READ CAM_0_1280_720_PREVIEW(r)\n", output);
 
-                    m.Ui.Do(() => { m.Settings.cbDatamatrix.Checked = true; m.Settings.dmtx_sheet_advm_const = 12.5; });
+                    m.Ui.Do(() =>
+                    {
+                        m.Settings.cbDatamatrix.Checked = true;
+                        m.Settings.dmtx_sheet_advm_const = 12.5;
+                        m.Ui.Control<TextBox>("tbSpecialForce").Text = "10";
+                        m.Ui.Control<TextBox>("tbSpecialSpeed").Text = "300";
+                        m.Ui.Control<TextBox>("tbSpecialSpacing").Text = "1";
+                    });
                     Assert.True(m.Ui.Do(() => m.Ui.Control<Button>("btnStart").Enabled));
                     m.Ui.Click("btnStart");
                     m.WaitJob();
@@ -76,11 +88,36 @@ namespace Gemini.Tests
                     Assert.Contains("PU500,0;", m.Unit.Log());
                     Assert.DoesNotContain("PG;", m.Unit.Log());
                     Assert.Equal(3, output.Split(new[] { "REQUEST" }, StringSplitOptions.None).Length - 1);
+
+                    // A camera that reads a code naming a PDF of the folder, then one naming none.
+                    File.Copy(Manager.MakePdf("gemini-dmtx.pdf"), Path.Combine(folder, "JOB-7.pdf"), true);
+                    camera = new TcpListener(IPAddress.Loopback, 3392);
+                    camera.Start();
+                    m.Ui.Set("server_port_String", "3392");
+                    Thread answers = new Thread(() =>
+                    {
+                        foreach (string code in new[] { "JOB-7", "NO-PDF" })
+                        {
+                            using (Socket s = camera.AcceptSocket())
+                            {
+                                s.Receive(new byte[256]);
+                                s.Send(Encoding.ASCII.GetBytes(code));
+                            }
+                        }
+                    });
+                    answers.IsBackground = true;
+                    answers.Start();
+                    m.Ui.Click("btnStart");
+                    m.WaitJob();
+                    Assert.Equal("No code read: move the sheet under the camera", m.Ui.Do(() => m.Ui.Control<Label>("lblStatus").Text));
+                    Assert.Contains("FS10;VS300;PU1411,4233;PD4233,4233;PU;", m.Unit.Log());
+                    Assert.Single(Regex.Matches(m.Unit.Log(), "PG;"));
                 }
             }
             finally
             {
                 if (server != null) server.Kill();
+                if (camera != null) camera.Stop();
                 Registry.LocalMachine.DeleteSubKeyTree("SYSTEM\\CurrentControlSet\\Services\\usbvideo", false);
                 File.Delete(Path.Combine(Manager.Data, "ServerSettings.txt"));
             }
