@@ -55,6 +55,9 @@ namespace Gemini
 			}
 			catch(Exception ex)
 			{
+				pbPreview.Image = null;
+				btnStart.Enabled = false;
+				btnCutTest.Enabled = false;
 				MessageBox.Show(MsgSelectPdf_String + "\r\n" + ex.GetType() + "\r\n" + ex.Message, MsgError_String);
 				WriteLog("COULD NOT OPEN THE JOB: " + ex.GetType() + "\r\n" + ex.Message);
 			}
@@ -85,6 +88,7 @@ namespace Gemini
 				p.BeginErrorReadLine();
 				string output = p.StandardOutput.ReadToEnd();
 				p.WaitForExit();
+				if(p.ExitCode != 0) throw new IOException(programma + " " + argomenti + ": " + p.ExitCode);
 				return output;
 			}
 		}
@@ -176,7 +180,9 @@ namespace Gemini
 			{
 				try
 				{
-					SavedSettingsXml.Load(ofdJobLibrary.FileName);
+					XmlDocument libreria = new XmlDocument();
+					libreria.Load(ofdJobLibrary.FileName);
+					SavedSettingsXml = libreria;
 					SavedSettingsXml.Save(path_SavedSettingsXml);
 					RipristinaSettaggiTaglio();
 				}
@@ -296,6 +302,7 @@ namespace Gemini
 		private void btnAboutWorkingView_Click(object sender, EventArgs e)
 		{
 			objWorkingGuideForm.lblWorkingGuide.Text = cbLoadToRight.Checked ? AboutWorkingView_dx_String : AboutWorkingView_sx_String;
+			AggiornaGuida();
 			objWorkingGuideForm.pbWorkingGuide.Image = pbWorkingGuide.Image;
 			objWorkingGuideForm.ShowDialog();
 		}

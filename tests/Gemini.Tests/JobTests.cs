@@ -131,7 +131,28 @@ namespace Gemini.Tests
             m.Ui.Click("btnImportLibrary");
             Assert.Equal("12", m.Ui.Do(() => Box("tbCutForce").Text));
             Assert.Contains("<tbCutForce>12</tbCutForce>", File.ReadAllText(Path.Combine(Manager.Data, "SavedSettings.xml")));
+
+            // A file that is no library leaves the library as it was.
+            AnswerFileDialog("ofdJobLibrary", pdf);
+            m.Ui.Click("btnImportLibrary");
+            Assert.StartsWith("COULD NOT IMPORT THE JOB LIBRARY", m.Ui.TakeMessages().Single());
+            m.Ui.Do(() => Box("tbCutForce").Text = "20");
+            m.Open(pdf);
+            Assert.Empty(m.Ui.TakeMessages());
+            Assert.Equal("12", m.Ui.Do(() => Box("tbCutForce").Text));
             m.Ui.Do(() => m.Ui.Control<CheckBox>("cbLabelMode").Checked = true);
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoPdfFailsAndDropsTheOldJob()
+        {
+            m.Open(pdf);
+            string text = Path.Combine(Path.GetTempPath(), "gemini-text.pdf");
+            File.WriteAllText(text, "no pdf");
+            m.Open(text);
+            Assert.StartsWith("Select a PDF file", m.Ui.TakeMessages().Single());
+            Assert.Null(m.Ui.Do(() => m.Ui.Control<PictureBox>("pbPreview").Image));
+            Assert.False(m.Ui.Do(() => m.Ui.Control<Button>("btnStart").Enabled || m.Ui.Control<Button>("btnCutTest").Enabled));
         }
 
         [Fact]
