@@ -28,10 +28,20 @@ namespace Gemini
 
 		private void btnSaveNewDefaultSet_Click(object sender, EventArgs e)
 		{
+			if(objSettingsForm.ControlloValoriSettings()) return;
 			if(objSaveNewDefaultSetForm.ShowDialog() == DialogResult.OK)
 			{
+				// The values shown become the default set; the current set stays as last saved.
+				objSettingsForm.LeggiValori();
 				ScriviSettings((XmlElement)ConfigXml.DocumentElement["Default"]);
-				SalvaConfig();
+				try
+				{
+					ConfigXml.Save(path_Config);
+				}
+				catch(Exception ex)
+				{
+					MessageBox.Show("COULD NOT SAVE THE SETTINGS: " + ex.GetType() + "\r\n" + ex.Message, "ERROR");
+				}
 			}
 		}
 

@@ -969,28 +969,7 @@ namespace Gemini
             // the fields each time the form opens.
             if(save_settings)
             {
-                // The offsets are stored in steps of 1/40 mm and shown in millimetres. The cast
-                // truncates toward zero, so 12.34 mm becomes 493.6, which is stored as 493 and
-                // shown again as 12.325 next time.
-                DeltaX_int = (Int32)(Convert.ToDouble(tbDeltaX.Text) * 40);
-                DeltaY_int = (Int32)(Convert.ToDouble(tbDeltaY.Text) * 40);
-                blackmark_const = Convert.ToDouble(tbBlackmarkConst.Text);
-                blackmark_const_Y = Convert.ToDouble(tbBlackmarkConstY.Text);
-
-                // The distortion and overcut values are read even when their checkboxes are
-                // cleared and the boxes are disabled.
-                distortion_found_X = Convert.ToDouble(tbDistortionFoundX.Text);
-                distortion_found_Y = Convert.ToDouble(tbDistortionFoundY.Text);
-
-                overcut_start_length = Convert.ToDouble(tbOvercutStart.Text);
-                overcut_end_length = Convert.ToDouble(tbOvercutEnd.Text);
-
-                cutting_rotation = Convert.ToDouble(tbCutRotation.Text);
-
-                // The speed is parsed as a double and then truncated, so 12.9 is stored as 12.
-                tool_up_speed = (Int32)Convert.ToDouble(tbToolUpSpeed.Text);
-
-                dmtx_sheet_advm_const = Convert.ToDouble(tbSheetAdvancementConst.Text);
+                LeggiValori();
             }
             else
             {

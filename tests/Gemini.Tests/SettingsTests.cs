@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -97,20 +98,24 @@ namespace Gemini.Tests
                     return true;
                 };
                 Show(m);
+                m.Ui.Do(() => m.Settings.tbDeltaX.Text = "abc");
+                Press(m, s => s.btnSaveNewDefaultSet);
+                m.Ui.Do(() => { m.Settings.tbDeltaX.Text = "2"; m.Settings.cbReverseCutOrder.Checked = true; });
                 Press(m, s => s.btnSaveNewDefaultSet);
                 Close(m, s => s.btnSettingsCanc);
+                // The values shown became the default set; the current set is the one last saved.
+                System.Xml.XmlDocument config = new System.Xml.XmlDocument();
+                config.Load(Path.Combine(Manager.Data, "Config.xml"));
+                Assert.Equal(new[] { "80", "True", "40", "False" }, new[] { "Default/DeltaX_int", "Default/cbReverseCutOrder", "Current/DeltaX_int", "Current/cbReverseCutOrder" }.Select(n => config.SelectSingleNode("/Config/" + n).InnerText));
                 Save(m, "3");
                 Assert.Equal(120, m.Settings.DeltaX_int);
 
                 Show(m);
                 Press(m, s => s.btnResetSettings);
-                Assert.Equal("1", m.Ui.Do(() => m.Settings.tbDeltaX.Text));
+                Assert.Equal("2", m.Ui.Do(() => m.Settings.tbDeltaX.Text));
                 Close(m, s => s.btnSettingsSave);
-                Assert.Equal(40, m.Settings.DeltaX_int);
-                Assert.Equal(new[] { "Default settings restored" }, m.Ui.TakeMessages());
-                System.Xml.XmlDocument config = new System.Xml.XmlDocument();
-                config.Load(Path.Combine(Manager.Data, "Config.xml"));
-                Assert.Equal("40", config.SelectSingleNode("/Config/Default/DeltaX_int").InnerText);
+                Assert.Equal(80, m.Settings.DeltaX_int);
+                Assert.Equal(new[] { "Delta X must be a number", "Default settings restored" }, m.Ui.TakeMessages());
             }
         }
 
