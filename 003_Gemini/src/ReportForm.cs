@@ -21,6 +21,7 @@ namespace Gemini
             Controls.Add(tbReport);
             ClientSize = new Size(700, 400);
             Text = "Report";
+            Name = "ReportForm";
         }
     }
 }

@@ -32,6 +32,7 @@ namespace Gemini
             ClientSize = new Size(300, 115);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterParent;
+            Name = "SaveNewDefaultSetForm";
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Gemini
             Controls.Add(lblWorkingGuide);
             ClientSize = new Size(500, 420);
             StartPosition = FormStartPosition.CenterParent;
+            Name = "WorkingGuideForm";
         }
     }
 }

@@ -47,6 +47,7 @@ namespace Gemini.Tests
                 Assert.Equal("Salva", m.Ui.Do(() => m.Settings.btnSettingsSave.Text));
                 Assert.Equal("Linea tratteggiata", m.Ui.Do(() => m.Ui.Control<ComboBox>("cmbSpecialLineType").Items[2]));
                 Assert.Equal("Pausa", m.Ui.Get("Pause_String"));
+                Assert.Equal("Vista di lavoro", m.Ui.Do(() => ((Form)m.Ui.Get("objWorkingGuideForm")).Text));
                 Assert.True(m.Ui.Do(() => ((ToolStripMenuItem)language.DropDownItems[1]).Checked && !((ToolStripMenuItem)language.DropDownItems[0]).Checked));
                 Assert.Contains("selected=\"1\"", File.ReadAllText(path));
             }
