@@ -9,7 +9,6 @@ export MONO_IOMAP=all MONO_REGISTRY_PATH="$(mktemp -d)" LD_PRELOAD="$PWD/stubs/p
 set +e
 dotnet test tests/Gemini.Tests/Gemini.Tests.csproj --no-build 2>&1 | tee /tmp/gemini-tests.log
 rc=${PIPESTATUS[0]}
-pkill -f 'GeminiDeviceSelector[.]exe' || true   # a manager under test starts the selector
 set -e
 counts=$(grep -Eo 'Failed: +[0-9]+, Passed: +[0-9]+' /tmp/gemini-tests.log | tail -1)
 [ -n "$counts" ] && echo "$(echo "$counts" | grep -Eo '[0-9]+' | tail -1) passed, $(echo "$counts" | grep -Eo '[0-9]+' | head -1) failed"

@@ -51,7 +51,7 @@ namespace Gemini.Tests
             {
                 using (Manager m = new Manager("DMTX"))
                 {
-                    foreach (Process p in ClassProcessi.GetProcessesByName("GeminiDeviceSelector")) p.Kill();
+                    Started.EndSelectors();
                     ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(Manager.Home, "DmtxServer.exe") + "\"");
                     psi.UseShellExecute = false;
                     psi.RedirectStandardOutput = true;

@@ -186,6 +186,53 @@ namespace Gemini.Tests
         }
     }
 
+    /// <summary>
+    /// The processes that the programs under test started from this test host, found by their
+    /// parent ids and ended by their ids.
+    /// </summary>
+    public static class Started
+    {
+        public static readonly int Self = Process.GetCurrentProcess().Id;
+
+        public static int Parent(int pid)
+        {
+            try
+            {
+                string stat = File.ReadAllText("/proc/" + pid + "/stat");
+                return Int32.Parse(stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1]);
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Stops the process, so that it starts no more, ends what it started, then ends it.
+        /// </summary>
+        public static void End(Process p)
+        {
+            Process.Start("kill", "-STOP " + p.Id).WaitForExit();
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                int pid;
+                if (Int32.TryParse(Path.GetFileName(dir), out pid) && Parent(pid) == p.Id) End(Process.GetProcessById(pid));
+            }
+            Process.Start("kill", "-KILL " + p.Id).WaitForExit();
+        }
+
+        /// <summary>
+        /// A manager under test starts the device selector when none runs.
+        /// </summary>
+        public static void EndSelectors()
+        {
+            foreach (Process p in ClassProcessi.GetProcessesByName("GeminiDeviceSelector"))
+            {
+                if (Parent(p.Id) == Self) End(p);
+            }
+        }
+    }
+
     public static class Extensions
     {
         public static IEnumerable<Form> Cast(this FormCollection forms)
@@ -252,6 +299,7 @@ namespace Gemini.Tests
         public void Dispose()
         {
             Ui.Dispose();
+            Started.EndSelectors();
             Unit.Dispose();
         }
     }

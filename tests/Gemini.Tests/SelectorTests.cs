@@ -89,12 +89,12 @@ namespace Gemini.Tests
             Process manager = null;
             for (int i = 0; i < 100 && manager == null; i++)
             {
-                manager = ClassProcessi.GetProcessesByName("Gemini Cutting Manager").FirstOrDefault();
+                manager = ClassProcessi.GetProcessesByName("Gemini Cutting Manager").FirstOrDefault(p => Started.Parent(p.Id) == Started.Self);
                 System.Threading.Thread.Sleep(50);
             }
             Assert.NotNull(manager);
             string[] cmdline = File.ReadAllText("/proc/" + manager.Id + "/cmdline").Split('\0');
-            manager.Kill();
+            Started.End(manager);
             Assert.Equal(new[] { "SELA", "Port_#0001.Hub_#0011" }, cmdline.SkipWhile(a => !a.EndsWith("Gemini Cutting Manager.exe")).Skip(1).Take(2));
         }
 
