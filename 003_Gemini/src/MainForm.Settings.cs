@@ -15,7 +15,7 @@ namespace Gemini
 			objSettingsForm.ShowDialog();
 			if(objSettingsForm.save_settings)
 			{
-				SalvaConfig();
+				SalvaConfig("Current");
 			}
 		}
 
@@ -33,15 +33,7 @@ namespace Gemini
 			{
 				// The values shown become the default set; the current set stays as last saved.
 				objSettingsForm.LeggiValori();
-				ScriviSettings((XmlElement)ConfigXml.DocumentElement["Default"]);
-				try
-				{
-					ConfigXml.Save(path_Config);
-				}
-				catch(Exception ex)
-				{
-					MessageBox.Show("COULD NOT SAVE THE SETTINGS: " + ex.GetType() + "\r\n" + ex.Message, "ERROR");
-				}
+				SalvaConfig("Default");
 			}
 		}
 

@@ -579,11 +579,14 @@ namespace Gemini
 			LeggiSettings((XmlElement)ConfigXml.DocumentElement["Current"]);
 		}
 
-		private void SalvaConfig()
+		/// <summary>
+		/// Writes the settings into one set of Config.xml, "Current" or "Default", and saves it.
+		/// </summary>
+		private void SalvaConfig(string insieme)
 		{
 			try
 			{
-				ScriviSettings((XmlElement)ConfigXml.DocumentElement["Current"]);
+				ScriviSettings((XmlElement)ConfigXml.DocumentElement[insieme]);
 				ConfigXml.Save(path_Config);
 			}
 			catch(Exception ex)
@@ -623,7 +626,7 @@ namespace Gemini
 		{
 			if(bwCutJob.IsBusy) CancelCutJob = true;
 			bwCheckPlotterName.CancelAsync();
-			SalvaConfig();
+			SalvaConfig("Current");
 			ChiudiComunicazioni();
 		}
 	}
