@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using OpenCvSharp;
 
 namespace DmtxCam
@@ -26,7 +27,7 @@ namespace DmtxCam
             }
             int port = 3333;
             string dmtxFolder = home;
-            foreach (string s in File.ReadAllText(settingsPath).Split('_'))
+            foreach (string s in Regex.Split(File.ReadAllText(settingsPath), "_(?=DATAMATRIX FOLDER PATH|SERVER IP|SERVER PORT)"))
             {
                 string value = s.Remove(0, s.IndexOf(":") + 1).Replace(" ", null).Replace("\r", null).Replace("\n", null).Replace("%", " ");
                 if (s.Contains("SERVER PORT")) port = Convert.ToInt32(value);

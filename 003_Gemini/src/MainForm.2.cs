@@ -101,8 +101,8 @@ namespace Gemini
 		}
 		
 		/// <summary>
-		/// Reads the '_'-separated "KEY: value" entries. A key missing from the file leaves its
-		/// field as it was.
+		/// Reads the "_KEY: value" entries, split only where a '_' starts a key, so a value may hold
+		/// '_'. A key missing from the file leaves its field as it was.
 		/// </summary>
 		private void ReadServerSettings()
 		{
@@ -111,7 +111,7 @@ namespace Gemini
 				String sentence = "";
 				sentence = objReader.ReadToEnd();
 				
-				string[] values = sentence.Split(new Char[] {'_'});
+				string[] values = System.Text.RegularExpressions.Regex.Split(sentence, "_(?=DATAMATRIX FOLDER PATH|SERVER IP|SERVER PORT)");
 				int cutOffset = 0;
 	      		String tmp = "";
 				foreach (string s in values) {
@@ -282,6 +282,7 @@ namespace Gemini
 			catch(Exception e)
 			{
 				ex = e;
+				if(socket != null) socket.Close();
 				MessageBox.Show(ex.GetType() + "\r\n" + ex.Message);
 				WriteLog("CM DMTX SEND REQUEST TO SERVER FAILED: " + ex.GetType() + "\r\n" + ex.Message);
 			}

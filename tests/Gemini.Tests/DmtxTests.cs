@@ -36,7 +36,7 @@ namespace Gemini.Tests
         [Fact]
         public void ServerAnswersTheManagerAndTheDatamatrixSeriesCutsTheCodeNamedPdfsOnly()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "gemini dmtx");
+            string folder = Path.Combine(Path.GetTempPath(), "gemini_dmtx folder");
             Directory.CreateDirectory(folder);
             File.Delete(Path.Combine(folder, "CamPreview.png"));
             File.WriteAllText(Path.Combine(Manager.Data, "ServerSettings.txt"), "_DATAMATRIX FOLDER PATH: " + folder.Replace(" ", "%") + "\r\n_SERVER IP: auto\r\n_SERVER PORT: 3391\r\n");
