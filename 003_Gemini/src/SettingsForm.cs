@@ -125,6 +125,7 @@ namespace Gemini
         public double old_dmtx_sheet_advm_const = 0.0;
 
         public bool old_checked_cbReverseCutOrder = false;
+        public bool old_checked_cbVerticalStartPoint = false;
 
         public int old_feeder_advancement_1 = 1; 
         public int old_feeder_advancement_2 = 10; 
@@ -910,6 +911,7 @@ namespace Gemini
             old_dmtx_sheet_advm_const = dmtx_sheet_advm_const;
 
             old_checked_cbReverseCutOrder = cbReverseCutOrder.Checked;
+            old_checked_cbVerticalStartPoint = cbVerticalStartPoint.Checked;
 
             old_feeder_advancement_1 = cmbFeederAdvancement.SelectedIndex;
             Decimal tmp = nudFeederAdvancement.Value;
@@ -1001,6 +1003,7 @@ namespace Gemini
                 dmtx_sheet_advm_const = old_dmtx_sheet_advm_const;
 
                 cbReverseCutOrder.Checked = old_checked_cbReverseCutOrder;
+                cbVerticalStartPoint.Checked = old_checked_cbVerticalStartPoint;
 
                 // This restores an index, not a feeder value. An index of -1, taken when nothing
                 // was selected, clears the selection.

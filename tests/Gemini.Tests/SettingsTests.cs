@@ -56,10 +56,12 @@ namespace Gemini.Tests
                 m.Ui.Do(() => { m.Settings.tbDeltaX.Text = "1"; m.Settings.tbOvercutStart.Text = "12"; });
                 Press(m, s => s.btnSettingsSave);
                 Assert.True(m.Ui.Do(() => m.Settings.Visible));
+                m.Ui.Do(() => m.Settings.cbVerticalStartPoint.Checked = true);
                 Close(m, s => s.btnSettingsCanc);
                 Assert.Equal(new[] { "Delta X must be a number", "The overcut start must be from 0 to 10 mm" }, m.Ui.TakeMessages());
                 Assert.Equal(0, m.Settings.DeltaX_int);
                 Assert.Equal(0.0, m.Settings.overcut_start_length);
+                Assert.False(m.Settings.cbVerticalStartPoint.Checked);
             }
         }
 
