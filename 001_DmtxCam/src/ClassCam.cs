@@ -145,6 +145,8 @@ namespace DmtxCam
                     System.Threading.Thread.Sleep(20);
                     if (answer != "none")
                     {
+                        img.Dispose();
+                        roi_bmp.Dispose();
                         break;
                     }
                 }
