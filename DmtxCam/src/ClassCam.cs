@@ -31,7 +31,7 @@ namespace DmtxCam
         /// </summary>
         public static byte[] CaptureDmtx(ref VideoCapture f_cap, int f_cam_num, ref int f_current_cam, System.Drawing.Size f_size, bool show_preview, out Bitmap f_bmp, out Rect roi)
         {
-            byte[] answerString = Encoding.ASCII.GetBytes("none");
+            byte[] answerBytes = Encoding.ASCII.GetBytes("none");
             // Only a change of camera index reopens the device, so repeated calls on the same
             // camera skip the one-second warm-up.
             if (f_cam_num != f_current_cam)
@@ -103,7 +103,7 @@ namespace DmtxCam
 
                 if (f_cap.Retrieve(img, 0))
                 {
-                    Mat mysub = new Mat(img, roi);
+                    Mat roi_img = new Mat(img, roi);
 
                     try
                     {
@@ -122,9 +122,9 @@ namespace DmtxCam
                     }
 
                     f_bmp = img.ToBitmap();
-                    roi_bmp = mysub.ToBitmap();
+                    roi_bmp = roi_img.ToBitmap();
                     try{
-                        mysub.Dispose();
+                        roi_img.Dispose();
                     }
                     catch 
                     {
@@ -141,7 +141,7 @@ namespace DmtxCam
                     Console.WriteLine("CODE: " + answer);
                     // Overwritten on every pass, so the result is the last attempt's text, or
                     // "none" on timeout.
-                    answerString = Encoding.UTF8.GetBytes(answer);
+                    answerBytes = Encoding.UTF8.GetBytes(answer);
                     System.Threading.Thread.Sleep(20);
                     if (answer != "none")
                     {
@@ -168,7 +168,7 @@ namespace DmtxCam
                 }
             } while (DateTime.Compare(System.DateTime.Now, stop_time) < 0);
 
-            return answerString;
+            return answerBytes;
         }
 
         /// <summary>
@@ -177,18 +177,18 @@ namespace DmtxCam
         /// </summary>
         public static string ReadDmtx(Bitmap f_bmp)
         {
-            string structuredappend_final_text = "none";
-            var result2 = new BarcodeReader { Options = {
+            string decoded_text = "none";
+            var result = new BarcodeReader { Options = {
             PossibleFormats = new List<BarcodeFormat> {
             BarcodeFormat.DATA_MATRIX, BarcodeFormat.QR_CODE
             },
             CharacterSet = "UTF-8"
             } }.Decode(f_bmp);
-            if (result2 != null)
+            if (result != null)
             {
-                structuredappend_final_text = result2.Text;
+                decoded_text = result.Text;
             }
-            return structuredappend_final_text;
+            return decoded_text;
         }
     }
 }
