@@ -21,7 +21,7 @@ namespace Gemini
 
 		private void btnResetSettings_Click(object sender, EventArgs e)
 		{
-			LeggiSettings((XmlElement)ConfigXml.DocumentElement["Default"]);
+			LeggiSettings(ConfigXml.DocumentElement["Default"]);
 			objSettingsForm.MostraValori();
 			MessageBox.Show(MsgSettingsReset_String, objSettingsForm.btnResetSettings.Text);
 		}

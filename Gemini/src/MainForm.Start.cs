@@ -181,7 +181,7 @@ namespace Gemini
 		{
 			if(disposing)
 			{
-				axy();
+				DisposeComponents();
 			}
 			base.Dispose(disposing);
 		}
@@ -573,10 +573,10 @@ namespace Gemini
 			catch(Exception)
 			{
 				ConfigXml.LoadXml("<Config><Current/><Default/></Config>");
-				ScriviSettings((XmlElement)ConfigXml.DocumentElement["Current"]);
-				ScriviSettings((XmlElement)ConfigXml.DocumentElement["Default"]);
+				ScriviSettings(ConfigXml.DocumentElement["Current"]);
+				ScriviSettings(ConfigXml.DocumentElement["Default"]);
 			}
-			LeggiSettings((XmlElement)ConfigXml.DocumentElement["Current"]);
+			LeggiSettings(ConfigXml.DocumentElement["Current"]);
 		}
 
 		/// <summary>
@@ -586,7 +586,7 @@ namespace Gemini
 		{
 			try
 			{
-				ScriviSettings((XmlElement)ConfigXml.DocumentElement[insieme]);
+				ScriviSettings(ConfigXml.DocumentElement[insieme]);
 				ConfigXml.Save(path_Config);
 			}
 			catch(Exception ex)

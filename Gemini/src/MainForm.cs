@@ -14,7 +14,7 @@ namespace Gemini
 		#region Attributes
 
 		/// <summary>
-		/// Holds components that are released together when the container is disposed in axy.
+		/// Holds components that are released together when the container is disposed in DisposeComponents.
 		/// </summary>
 		private IContainer components;
 		/// <summary>
@@ -556,14 +556,14 @@ namespace Gemini
 		/// container exists only once components have been added to it, so without the check this
 		/// would throw on a form that never got one.
 		/// </summary>
-		private void axy()
+		private void DisposeComponents()
 		{
 			if( components != null )
 			{
 				components.Dispose();
 			}
 
-		}	// End axy().
+		}	// End DisposeComponents().
 
 
 	
