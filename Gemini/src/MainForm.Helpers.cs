@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Management;
 using System.Globalization;
@@ -35,8 +34,7 @@ namespace Gemini
 			{
 				try {
 					StreamReader objReader = new StreamReader(path_ServerSettings);
-					String sentence = "";
-					sentence = objReader.ReadToEnd();
+					String sentence = objReader.ReadToEnd();
 					// Entries are split on '_', so every key written below starts with '_' to stay
 					// a separate segment.
 					string[] words = sentence.Split(new Char[] {'_'});
@@ -108,35 +106,34 @@ namespace Gemini
 		{
 			try {
 				StreamReader objReader = new StreamReader(path_ServerSettings);
-				String sentence = "";
-				sentence = objReader.ReadToEnd();
+				String sentence = objReader.ReadToEnd();
 				
 				string[] values = System.Text.RegularExpressions.Regex.Split(sentence, "_(?=DATAMATRIX FOLDER PATH|SERVER IP|SERVER PORT)");
 				int cutOffset = 0;
-	      		String tmp = "";
+	      		String value = "";
 				foreach (string s in values) {
 					// With no ':' in a segment, IndexOf gives -1 and Remove(0, 0) keeps the whole
 					// segment. Such a segment matches no key unless it contains the key name.
 					cutOffset = s.IndexOf(":");					
-					tmp = s.Remove(0, cutOffset+1);
-					tmp = tmp.Replace(" ", null);
-					tmp = tmp.Replace("\r", null);
-					tmp = tmp.Replace("\n", null);
+					value = s.Remove(0, cutOffset+1);
+					value = value.Replace(" ", null);
+					value = value.Replace("\r", null);
+					value = value.Replace("\n", null);
 					// The '%' is restored only after all spaces are removed, so a path stored as
 					// "C:\My%Dir" is read back as "C:\My Dir".
-					tmp = tmp.Replace("%", " ");
+					value = value.Replace("%", " ");
 					
 					if(s.Contains("DATAMATRIX FOLDER PATH"))
 					{
-						path_DmtxFiles = tmp;
+						path_DmtxFiles = value;
 					}
 					else if(s.Contains("SERVER IP"))
 					{
-						server_ip_String = tmp;
+						server_ip_String = value;
 					}
 					else if(s.Contains("SERVER PORT"))
 					{
-						server_port_String = tmp;
+						server_port_String = value;
 					}
 				}
 				
@@ -187,7 +184,6 @@ namespace Gemini
 			IPEndPoint remoteEP = null;
 			byte[] receiveBytes = null;
 			byte[] sendBytes = null;
-			Exception ex = null;
 			
 			try
 			{
@@ -247,8 +243,7 @@ namespace Gemini
 				else
 				{
 					bytesReceived = 0;
-					int starttimer = 0;
-					starttimer = clock();
+					int starttimer = clock();
 					// Polls for up to 10000 clock units. The first Receive is taken as the whole
 					// reply, and at most 256 bytes are kept.
 					do{
@@ -279,9 +274,8 @@ namespace Gemini
 				socket.Close();
 
 			}
-			catch(Exception e)
+			catch(Exception ex)
 			{
-				ex = e;
 				if(socket != null) socket.Close();
 				MessageBox.Show(ex.GetType() + "\r\n" + ex.Message);
 				WriteLog("CM DMTX SEND REQUEST TO SERVER FAILED: " + ex.GetType() + "\r\n" + ex.Message);
@@ -386,9 +380,7 @@ namespace Gemini
 		/// </summary>
 		public string OttieniVersioneFeeder_Proc()
 		{
-			OttieniVersioneFeeder_Delegate foo = new OttieniVersioneFeeder_Delegate(OttieniVersioneFeeder_Worker);
-			
-			return (string)this.Invoke(foo);
+			return (string)this.Invoke(new OttieniVersioneFeeder_Delegate(OttieniVersioneFeeder_Worker));
 		}
 		
 		public string OttieniVersioneFeeder_Worker()
@@ -399,7 +391,6 @@ namespace Gemini
 		/// <summary>
 		/// True only for the ASCII codes of '0' to '9'.
 		/// </summary>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool controlla_se_è_un_numero(SByte carattere)
 		{
 			bool risultato = false;
@@ -442,7 +433,7 @@ namespace Gemini
 			{
 				if(stringa_da_controllare[i]=='S' && stringa_da_controllare[i+1]=='P')
 				{
-					unchecked {if(stringa_da_controllare[i+2]=='1' || stringa_da_controllare[i+2]=='6') //prima opzione = doppia passata libera 2/3
+					if(stringa_da_controllare[i+2]=='1' || stringa_da_controllare[i+2]=='6') //prima opzione = doppia passata libera 2/3
 					{
 						// Skips past "SPn;" to the first character of the block.
 						i=i+4;
@@ -487,31 +478,31 @@ namespace Gemini
 									if(sequenza_pulita[d+1]=='U' || sequenza_pulita[d+1]=='D')
 									{
 										sequenza_a_destra = "";
-										unchecked {if(sequenza_pulita[d]!=';') while(d<sequenza_pulita.Length) {sequenza_a_destra = sequenza_a_destra + sequenza_pulita[d]; d=d+1; if(sequenza_pulita[d]==';') break;}}
+										if(sequenza_pulita[d]!=';') while(d<sequenza_pulita.Length) {sequenza_a_destra = sequenza_a_destra + sequenza_pulita[d]; d=d+1; if(sequenza_pulita[d]==';') break;}
 										d = d + 1;
-										unchecked {if(sequenza_pulita[d]!=';') while(d<sequenza_pulita.Length) {d=d+1; if(sequenza_pulita[d]==';') break;}}
+										if(sequenza_pulita[d]!=';') while(d<sequenza_pulita.Length) {d=d+1; if(sequenza_pulita[d]==';') break;}
 										d = d + 1;
 										sequenza_a_sinistra = "";
-										unchecked {if(sequenza_pulita[d]!=';') while(d<sequenza_pulita.Length) {sequenza_a_sinistra = sequenza_a_sinistra + sequenza_pulita[d]; d=d+1; if(sequenza_pulita[d]==';') break;}}
+										if(sequenza_pulita[d]!=';') while(d<sequenza_pulita.Length) {sequenza_a_sinistra = sequenza_a_sinistra + sequenza_pulita[d]; d=d+1; if(sequenza_pulita[d]==';') break;}
 										
-										bool CP; CP = false; if(sequenza_a_destra[1] != sequenza_a_sinistra[1]) CP = true;
-										bool SP; SP = false; if(sequenza_a_sinistra[1] == 'D') SP = true;
+										bool penne_diverse = sequenza_a_destra[1] != sequenza_a_sinistra[1];
+										bool seconda_pd = sequenza_a_sinistra[1] == 'D';
 
-										String SD; SD="";
-										String SA; SA="";
+										String coordinate_a_destra = "";
+										String coordinate_a_sinistra = "";
 										for(int k=2 ; k<=sequenza_a_destra.Length-1 ; k++)
 										{									
-											SD = SD + sequenza_a_destra[k];								
+											coordinate_a_destra = coordinate_a_destra + sequenza_a_destra[k];								
 										}
 										
 										for(int e=2 ; e<=sequenza_a_sinistra.Length-1 ; e++)
 										{									
-											SA = SA + sequenza_a_sinistra[e];								
+											coordinate_a_sinistra = coordinate_a_sinistra + sequenza_a_sinistra[e];								
 										}
 										
-										bool COFF; COFF = false; if(SD == SA) COFF = true;
+										bool coordinate_uguali = coordinate_a_destra == coordinate_a_sinistra;
 
-										if(CP && SP && COFF)
+										if(penne_diverse && seconda_pd && coordinate_uguali)
 										{
 											sequenza_pulita = sequenza_pulita.Replace(sequenza_a_sinistra, null);
 											cont_interno = i - sequenza_da_controllare.Length;
@@ -522,7 +513,7 @@ namespace Gemini
 								}
 							}
 						}
-					}}
+					}
 				}
 			}
 			
@@ -750,8 +741,7 @@ namespace Gemini
 			{
 				XmlDocument doc = new XmlDocument();
 				
-				string enco = "";
-				XmlNode docNode = doc.CreateXmlDeclaration("1.0", enco, enco);
+				XmlNode docNode = doc.CreateXmlDeclaration("1.0", "", "");
                 
                 doc.AppendChild(docNode);
                 
@@ -759,8 +749,7 @@ namespace Gemini
 
 	      		for(int i=0; i<objEditSizesForm.SheetsSizes_List.Count; i++)
 				{
-					string tmp = "Size"+i;
-					XmlNode childnode = doc.CreateNode("element", tmp, "");
+					XmlNode childnode = doc.CreateNode("element", "Size"+i, "");
 					
 					XmlNode node2add = doc.CreateElement("Name");
 					node2add.InnerText = Convert.ToString(objEditSizesForm.SheetsSizes_List[i].Name);
@@ -874,7 +863,7 @@ namespace Gemini
 				objWriter.WriteLine(f_LogText);
 				objWriter.Close();
 				
-				((IDisposable)objWriter).Dispose();
+				objWriter.Dispose();
 			}
 			catch(Exception ex)
 			{
