@@ -157,8 +157,7 @@ namespace GeminiDeviceSelector
                 {
                     tmpName += "\r\n";
                 }
-                String doubleMinus = DoubleMinus_String;
-                tmpName += PlotterSN_String + doubleMinus + f_DeviceName + doubleMinus; // if device has a name it will add it at button text
+                tmpName += PlotterSN_String + DoubleMinus_String + f_DeviceName + DoubleMinus_String; // if device has a name it will add it at button text
                 b.Text = tmpName;
                 #endregion
 
@@ -246,10 +245,9 @@ namespace GeminiDeviceSelector
                 f_LogText = "LOG DEVICE MANAGER " + localDate.ToString(CURRENT_DATE_AND_HOUR_PATTERN) + newLine + f_LogText +
                                                             newLine + "========================================================";
 
-                String guessedLogPath = "";
                 DateTime date = DateTime.Now;
-                guessedLogPath = LogPath + date.ToString(CURRENT_DATE_PATTERN) + ".txt";
-                StreamWriter SrWriteFile = new StreamWriter(guessedLogPath, true);
+                String logFilePath = LogPath + date.ToString(CURRENT_DATE_PATTERN) + ".txt";
+                StreamWriter SrWriteFile = new StreamWriter(logFilePath, true);
                 SrWriteFile.WriteLine(f_LogText);
                 SrWriteFile.Close();
                 SrWriteFile.Dispose();
@@ -291,7 +289,6 @@ namespace GeminiDeviceSelector
         {
             try
             {
-                Process currentProcess = Process.GetCurrentProcess();
                 String currentProcessName = Path.GetFileNameWithoutExtension(Assembly.GetEntryAssembly().Location);
                 // The name count includes this process, so more than one means another instance is
                 // already running and this one exits.
@@ -349,12 +346,12 @@ namespace GeminiDeviceSelector
                     DevicesButtons_List.TryGetValue(plotterButton, out keyDeviceButton);
                     // The serial is the text before the first space of "serial location".
                     String DeviceSN = keyDeviceButton.Split(new char[] { ' ' })[0];
-                    String guessedName = "";
-                    DevicesNames_List.TryGetValue(DeviceSN, out guessedName);
-                    // guessedName is null rather than "" for an unknown serial, so for a new
+                    String savedName = "";
+                    DevicesNames_List.TryGetValue(DeviceSN, out savedName);
+                    // savedName is null rather than "" for an unknown serial, so for a new
                     // device this test is false and the indexer assignment below adds the entry
                     // instead.
-                    if (guessedName == "")
+                    if (savedName == "")
                     {
                         DevicesNames_List.Add(DeviceSN, myRenameForm.returnRenameString);
                     }
@@ -365,14 +362,12 @@ namespace GeminiDeviceSelector
                     
                     if (myRenameForm.returnRenameString.Length > 0)
                     {
-                        String doubleMinus = DoubleMinus_String;
-                        plotterButton.Text = myRenameForm.returnRenameString + "\r\n" + PlotterSN_String + doubleMinus + DeviceSN + doubleMinus;
+                        plotterButton.Text = myRenameForm.returnRenameString + "\r\n" + PlotterSN_String + DoubleMinus_String + DeviceSN + DoubleMinus_String;
                     }
                     else
                     {
                         // If rename returnString is empty, button text will be Plotter sn
-                        String doubleMinus = DoubleMinus_String;
-                        plotterButton.Text = PlotterSN_String + doubleMinus + DeviceSN + doubleMinus;                        
+                        plotterButton.Text = PlotterSN_String + DoubleMinus_String + DeviceSN + DoubleMinus_String;                        
                         // An empty name removes the entry, so the device is not written to the
                         // file and its button shows only the serial.
                         DevicesNames_List.Remove(DeviceSN);
