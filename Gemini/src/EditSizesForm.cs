@@ -44,12 +44,10 @@ namespace Gemini
 
             SheetSize.Name = scName;
 
-            decimal dcWidth = nudSheetWidth.Value;
             // The designer limits both inputs to 1–10000 with one decimal place.
-            SheetSize.Width = Convert.ToDouble(dcWidth);
+            SheetSize.Width = Convert.ToDouble(nudSheetWidth.Value);
 
-            decimal dcLenght = nudSheetLength.Value;
-            SheetSize.Length = Convert.ToDouble(dcLenght);
+            SheetSize.Length = Convert.ToDouble(nudSheetLength.Value);
 
 
 

@@ -127,8 +127,8 @@ namespace Gemini
         public bool old_checked_cbReverseCutOrder = false;
         public bool old_checked_cbVerticalStartPoint = false;
 
-        public int old_feeder_advancement_1 = 1; 
-        public int old_feeder_advancement_2 = 10; 
+        public int old_feeder_advancement_index = 1; 
+        public int old_feeder_advancement_value = 10; 
 
 
         public string SettingsError_String = " ";
@@ -913,10 +913,9 @@ namespace Gemini
             old_checked_cbReverseCutOrder = cbReverseCutOrder.Checked;
             old_checked_cbVerticalStartPoint = cbVerticalStartPoint.Checked;
 
-            old_feeder_advancement_1 = cmbFeederAdvancement.SelectedIndex;
-            Decimal tmp = nudFeederAdvancement.Value;
+            old_feeder_advancement_index = cmbFeederAdvancement.SelectedIndex;
             // The control's range is 1..127, so the cast to int keeps the value exactly.
-            old_feeder_advancement_2 = (int)tmp;
+            old_feeder_advancement_value = (int)nudFeederAdvancement.Value;
         }
 
         private void btnSettingsSave_Click(object sender, EventArgs e)
@@ -1007,10 +1006,9 @@ namespace Gemini
 
                 // This restores an index, not a feeder value. An index of -1, taken when nothing
                 // was selected, clears the selection.
-                cmbFeederAdvancement.SelectedIndex = old_feeder_advancement_1;
-                Decimal tmp = (Decimal)old_feeder_advancement_2;
+                cmbFeederAdvancement.SelectedIndex = old_feeder_advancement_index;
                 // The value came from this control, so it already lies within its 1..127 range.
-                nudFeederAdvancement.Value = tmp;
+                nudFeederAdvancement.Value = old_feeder_advancement_value;
             }
         }
 
