@@ -855,9 +855,8 @@ namespace Gemini
 				var day = DateTime.Now;
 				f_LogText = "LOG CM " + day.ToString(CURRENT_DATE_AND_HOUR_PATTERN) + newLine + f_LogText + newLine + "========================================================";
 				
-				string path = "";
 				day = DateTime.Now;
-				path = LogPath + day.ToString(CURRENT_DATE_PATTERN) + ".txt";
+				string path = LogPath + day.ToString(CURRENT_DATE_PATTERN) + ".txt";
 				
 				StreamWriter objWriter = new StreamWriter(path, true);
 				objWriter.WriteLine(f_LogText);

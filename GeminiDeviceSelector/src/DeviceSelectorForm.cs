@@ -199,8 +199,7 @@ namespace GeminiDeviceSelector
         {
             try
             {
-                StreamReader sr;
-                sr = new StreamReader(path_ReadWritePath);
+                StreamReader sr = new StreamReader(path_ReadWritePath);
                 path_CUSTOM_HOME = sr.ReadLine();
                 path_CUSTOM_HOME = path_CUSTOM_HOME.Replace("READ WRITE PATH:", string.Empty);
                 path_CUSTOM_HOME = path_CUSTOM_HOME.Trim(new char[] { ' ' });
